@@ -50,6 +50,7 @@ namespace WinAutomation.Actions.Runtime
                     file_stream.Position = 0;
                     Byte[] dll_file = new Byte[file_stream.Length];
                     file_stream.Read(dll_file, 0, dll_file.Length);
+                    file_stream.Dispose();
 
                     Assembly.Load(dll_file);
                 }
